@@ -1,0 +1,6 @@
+package com.obrano.autostarter;
+
+public final class BuildConfig {
+	public BuildConfig() {
+	}
+}
