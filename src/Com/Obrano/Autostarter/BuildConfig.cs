@@ -12,11 +12,11 @@ namespace Com.Obrano.Autostarter {
 
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.obrano.autostarter']/class[@name='BuildConfig']/field[@name='VERSION_CODE']"
 		[Register ("VERSION_CODE")]
-		public const int VersionCode = (int) 8;
+		public const int VersionCode = 8;
 
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.obrano.autostarter']/class[@name='BuildConfig']/field[@name='VERSION_NAME']"
 		[Register ("VERSION_NAME")]
-		public const string VersionName = (string) "1.0.8";
+		public const string VersionName = "1.0.8";
 		internal static new IntPtr class_ref {
 			get {
 				return _members.JniPeerType.PeerReference.Handle;
@@ -46,23 +46,23 @@ namespace Com.Obrano.Autostarter {
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.obrano.autostarter']/class[@name='BuildConfig']/field[@name='APPLICATION_ID']"
 		[Obsolete ("deprecated")]
 		[Register ("APPLICATION_ID")]
-		public const string ApplicationId = (string) "com.obrano.autostarter";
+		public const string ApplicationId = "com.obrano.autostarter";
 
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.obrano.autostarter']/class[@name='BuildConfig']/field[@name='BUILD_TYPE']"
 		[Register ("BUILD_TYPE")]
-		public const string BuildType = (string) "release";
+		public const string BuildType = "release";
 
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.obrano.autostarter']/class[@name='BuildConfig']/field[@name='DEBUG']"
 		[Register ("DEBUG")]
-		public const bool Debug = (bool) false;
+		public const bool Debug = false;
 
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.obrano.autostarter']/class[@name='BuildConfig']/field[@name='FLAVOR']"
 		[Register ("FLAVOR")]
-		public const string Flavor = (string) "";
+		public const string Flavor = "";
 
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.obrano.autostarter']/class[@name='BuildConfig']/field[@name='LIBRARY_PACKAGE_NAME']"
 		[Register ("LIBRARY_PACKAGE_NAME")]
-		public const string LibraryPackageName = (string) "com.obrano.autostarter";
+		public const string LibraryPackageName = "com.obrano.autostarter";
 
 		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.obrano.autostarter']/class[@name='BuildConfig']/constructor[@name='BuildConfig' and count(parameter)=0]"
 		[Register (".ctor", "()V", "")]
