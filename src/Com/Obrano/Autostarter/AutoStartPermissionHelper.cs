@@ -56,7 +56,7 @@ namespace Com.Obrano.Autostarter {
 				global::Java.Interop.JniArgumentValue* __args = stackalloc global::Java.Interop.JniArgumentValue [1];
 				// A null context is not rejected here; it reaches Java as a null reference
 				// (IntPtr.Zero).
-				__args [0] = new global::Java.Interop.JniArgumentValue (context == null ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
+				__args [0] = new global::Java.Interop.JniArgumentValue (context == null ? IntPtr.Zero : context.Handle);
 				// The call is nonvirtual, so this class's Java method runs directly. The type is
 				// sealed, so there is no managed override to dispatch to.
 				return _members.InstanceMethods.InvokeNonvirtualBooleanMethod (__id, this, __args);
@@ -74,7 +74,7 @@ namespace Com.Obrano.Autostarter {
 			const string __id = "isAutoStartPermissionAvailable.(Landroid/content/Context;)Z";
 			try {
 				global::Java.Interop.JniArgumentValue* __args = stackalloc global::Java.Interop.JniArgumentValue [1];
-				__args [0] = new global::Java.Interop.JniArgumentValue (context == null ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
+				__args [0] = new global::Java.Interop.JniArgumentValue (context == null ? IntPtr.Zero : context.Handle);
 				return _members.InstanceMethods.InvokeNonvirtualBooleanMethod (__id, this, __args);
 			} finally {
 				GC.KeepAlive (context);
