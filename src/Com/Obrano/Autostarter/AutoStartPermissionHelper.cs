@@ -83,7 +83,7 @@ namespace Com.Obrano.Autostarter {
 
 		[global::Android.Runtime.Register ("com/obrano/autostarter/AutoStartPermissionHelper$Companion", DoNotGenerateAcw=true)]
 		public sealed class Companion : global::Java.Lang.Object {
-			internal static new IntPtr class_ref => (global::Com.Obrano.Autostarter.AutoStartPermissionHelper.Companion._members.JniPeerType.PeerReference.Handle);
+			internal static new IntPtr class_ref => _members.JniPeerType.PeerReference.Handle;
 
 			public override global::Java.Interop.JniPeerMembers JniPeerMembers {
 				get { return _members; }
