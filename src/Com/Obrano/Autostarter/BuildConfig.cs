@@ -76,9 +76,8 @@ namespace Com.Obrano.Autostarter {
 			try {
 				// Order matters here. The new object's handle is bound to this wrapper before
 				// FinishCreateInstance runs the ()V constructor.
-				var __o = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);
 				// TransferLocalRef makes this wrapper the owner of the local reference.
-				SetHandle (__o.Handle, JniHandleOwnership.TransferLocalRef);
+				SetHandle (_members.InstanceMethods.StartCreateInstance ("()V", GetType (), null).Handle, JniHandleOwnership.TransferLocalRef);
 				_members.InstanceMethods.FinishCreateInstance ("()V", this, null);
 			} finally {
 			}
